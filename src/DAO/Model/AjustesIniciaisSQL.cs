@@ -1,0 +1,10 @@
+namespace QUARANIA.DAO.Model
+{
+    public class AjustesIniciaisSQL
+    {
+        public int ID { get; set; }
+        public string Empresa { get; set; }
+        public string Fonte { get; set; }
+        public int TamanhoFonte { get; set; }
+    }
+}
