@@ -1,45 +1,46 @@
 using System.Collections.Generic;
 using QUARANIA.DAO.Crud;
+using QUARANIA.DAO.Model.Tabelas;
 
 namespace QUARANIA.Service
 {
     /// <summary>
-    /// Crud is typed over this service class itself, not over a data model class.
+    /// Generic CRUD on Fechamento, the totals per payment written when a register closes.
     /// </summary>
     public class FechamentoService
     {
         /// <summary>
-        /// Shared by all the methods below. Each call builds a fresh FechamentoService as the type
+        /// Shared by all the methods below. Each call builds a fresh Fechamento as the type
         /// template.
         /// </summary>
-        readonly Crud<FechamentoService> Crud = new Crud<FechamentoService>();
-        public void Add(FechamentoService Itens)
+        readonly Crud<Fechamento> Crud = new Crud<Fechamento>();
+        public void Add(Fechamento Itens)
         {
             Crud.Add(Itens);
         }
-        public List<FechamentoService> GetAll()
+        public List<Fechamento> GetAll()
         {
-            List<FechamentoService> Retorno = Crud.GetAll(new FechamentoService());
+            List<Fechamento> Retorno = Crud.GetAll(new Fechamento());
             return Retorno;
         }
         public void Delete(int ID)
         {
-            Crud.Delete(new FechamentoService(), ID);
+            Crud.Delete(new Fechamento(), ID);
         }
         /// <summary>
         /// The where text is forwarded unchanged.
         /// </summary>
-        public List<FechamentoService> Find(string where)
+        public List<Fechamento> Find(string where)
         {
-            List<FechamentoService> Retorno = Crud.Find(new FechamentoService(), where);
+            List<Fechamento> Retorno = Crud.Find(new Fechamento(), where);
             return Retorno;
         }
-        public FechamentoService GetById(int ID)
+        public Fechamento GetById(int ID)
         {
-            FechamentoService Retorno = Crud.GetById(new FechamentoService(), ID);
+            Fechamento Retorno = Crud.GetById(new Fechamento(), ID);
             return Retorno;
         }
-        public void Update(FechamentoService Itens)
+        public void Update(Fechamento Itens)
         {
             Crud.Update(Itens);
         }

@@ -37,7 +37,7 @@ namespace QUARANIA.DAO
         {
             using (var conexao = Conexao.Abre())
             {
-                conexao.Execute("INSERT INTO FechamentoService (IDCaixa, IDPagamento, Valor) VALUES (@IDCaixa, @IDPagamento, @Valor)", itens);
+                conexao.Execute("INSERT INTO Fechamento (IDCaixa, IDPagamento, Valor) VALUES (@IDCaixa, @IDPagamento, @Valor)", itens);
             }
         }
     }

@@ -85,15 +85,19 @@ namespace QUARANIA.Tests
             Confere(new ProdutosCategoriasService(), new ProdutosCategorias { ID = 1, IDProduto = 2, IDCategoria = 3 }, new ProdutosCategorias { ID = 1, IDProduto = 2, IDCategoria = 4 });
         }
 
+        [Fact]
+        public void Fechamento()
+        {
+            Confere(new FechamentoService(), new Fechamento { ID = 1, IDCaixa = 1, IDPagamento = 2, Valor = 10m }, new Fechamento { ID = 1, IDCaixa = 1, IDPagamento = 1, Valor = 12.5m });
+        }
+
         /// <summary>
-        /// FechamentoService and Usuarios carry no properties, so only the number of rows shows.
+        /// Usuarios carries no properties, so only the number of rows shows.
         /// </summary>
         [Fact]
-        public void FechamentoServiceEUsuariosVeemAsLinhasGravadas()
+        public void UsuariosVeemAsLinhasGravadas()
         {
-            new PagamentosService().InsereFechamento(new List<FechamentoSQL> { new FechamentoSQL { IDCaixa = 1, IDPagamento = 1, Valor = 10m }, new FechamentoSQL { IDCaixa = 1, IDPagamento = 2, Valor = 5m } });
             new SincronizacaoService().InsereUsuarios(new List<UsuariosSQL> { new UsuariosSQL { ID = 1, Nome = "Ana", Login = "ana" }, new UsuariosSQL { ID = 2, Nome = "Bia", Login = "bia" } });
-            ConfereLinhas(new FechamentoService(), "IDPagamento = 2");
             ConfereLinhas(new Usuarios(), "Login = 'bia'");
         }
 

@@ -88,7 +88,7 @@ namespace QUARANIA.Tests
             var fechado = Caixa.GetById(aberto.ID);
             Assert.NotNull(fechado.DataFechamento);
             Assert.Equal(160m, fechado.ValorFechamento);
-            Assert.Equal(2, new FechamentoService().Find("IDCaixa = " + aberto.ID).Count);
+            Assert.Equivalent(new[] { new { IDPagamento = 1, Valor = 140m }, new { IDPagamento = 2, Valor = 20m } }, new FechamentoService().Find("IDCaixa = " + aberto.ID));
         }
 
         [Fact]
